@@ -1,0 +1,46 @@
+using UnityEngine;
+using UnityEngine.AI;
+
+public class PatrolBot : MonoBehaviour
+{
+	private NavMeshAgent agent;
+	private int currentPoint;
+	public GameObject[] points = new GameObject[3];
+	public GameObject target;
+	public int rass;
+	public int rass2;
+	private GameObject player;
+	private void Start()
+	{
+		agent = GetComponent<NavMeshAgent>();
+		target = points[currentPoint];
+		player = FindObjectOfType<Bob>().gameObject;
+	}
+	private void FixedUpdate()
+	{
+		agent.destination = points[currentPoint].transform.position;
+		if (Vector3.Distance(transform.position, points[currentPoint].transform.position) < 3f)
+		{
+			currentPoint++;
+			if (currentPoint > points.Length - 1)
+			{
+				currentPoint = 0;
+			}
+			target = points[currentPoint];
+		}
+		float num = Vector3.Distance(transform.position, player.transform.position);
+		if (rass2 > num)
+		{
+			agent.destination = player.transform.position;
+			if (rass > num)
+			{
+				Destroy(player.gameObject);
+			}
+		}
+		else
+		{
+			agent.destination = points[currentPoint].transform.position;
+		}
+	}
+
+}

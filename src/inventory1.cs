@@ -1,0 +1,108 @@
+using UnityEngine;
+using UnityEngine.UI;
+using System.Diagnostics;
+
+public class inventory1 : MonoBehaviour
+{
+	public Sprite glock;
+	public Sprite ak47;
+	public Sprite awp;
+	public GameObject inventoryPanel;
+	public GameObject bufferSprite;
+	public GameObject[] items = new GameObject[9];
+
+	public GameObject currentItem;
+
+	public Transform glockObj;
+
+	public Transform ak47Obj;
+
+	public Transform awpObj;
+
+	public Transform dropObj;
+
+	private void Start()
+	{
+		items[0].GetComponent<Image>().sprite = glock;
+		items[1].GetComponent<Image>().sprite = ak47;
+		items[2].GetComponent<Image>().sprite = awp;
+	}
+	private void Update()
+	{
+		if (Input.GetKeyDown(KeyCode.T))
+		{
+			inventoryPanel.active = !inventoryPanel.active;
+		}
+		if (Input.GetMouseButtonUp(0))
+		{
+			if (currentItem.name == "trash")
+			{
+				DropDetect();
+				if (dropObj != null)
+				{
+					Instantiate(dropObj, transform.position, Quaternion.identity).GetComponent<Rigidbody>().AddForce(transform.forward * 500f);
+					bufferSprite.GetComponent<Image>().sprite = null;
+					bufferSprite.SetActive(value: false);
+					dropObj = null;
+				}
+			}
+			else if (currentItem.GetComponent<Image>().sprite == null)
+			{
+				currentItem.GetComponent<Image>().sprite = bufferSprite.GetComponent<Image>().sprite;
+				bufferSprite.GetComponent<Image>().sprite = null;
+				bufferSprite.SetActive(value: false);
+			}
+			else
+			{
+				Sprite sprite = currentItem.GetComponent<Image>().sprite;
+				currentItem.GetComponent<Image>().sprite = bufferSprite.GetComponent<Image>().sprite;
+				bufferSprite.GetComponent<Image>().sprite = sprite;
+			}
+		}
+		Vector3 mousePosition = Input.mousePosition;
+		bufferSprite.transform.position = mousePosition + new Vector3(-25f, 2f, 0f);
+	}
+	public void AddNewItem(Sprite itemImage)
+	{
+		GameObject[] array = items;
+		foreach (GameObject gameObject in array)
+		{
+			if (gameObject.GetComponent<Image>().sprite == null)
+			{
+				gameObject.GetComponent<Image>().sprite = itemImage;
+				break;
+			}
+		}
+	}
+	public void DragItem(GameObject dragSlot)
+	{
+		UnityEngine.Debug.Log(dragSlot.name);
+		if (dragSlot.GetComponent<Image>().sprite != null && bufferSprite.GetComponent<Image>().sprite == null)
+		{
+			UnityEngine.Debug.Log("YEAPs");
+			bufferSprite.GetComponent<Image>().sprite = dragSlot.GetComponent<Image>().sprite;
+			bufferSprite.SetActive(value: true);
+			dragSlot.GetComponent<Image>().sprite = null;
+		}
+	}
+	public void itemDetect(GameObject thisItem)
+	{
+		currentItem = thisItem;
+		UnityEngine.Debug.Log(thisItem.name);
+	}
+	public void DropDetect()
+	{
+		if (bufferSprite.GetComponent<Image>().sprite == glock)
+		{
+			dropObj = glockObj;
+		}
+		else if (bufferSprite.GetComponent<Image>().sprite == ak47)
+		{
+			dropObj = ak47Obj;
+		}
+		else if (bufferSprite.GetComponent<Image>().sprite == awp)
+		{
+			dropObj = awpObj;
+		}
+	}
+}
