@@ -14,7 +14,7 @@ public class PatrolBot : MonoBehaviour
 	{
 		agent = GetComponent<NavMeshAgent>();
 		target = points[currentPoint];
-		player = FindObjectOfType<Bob>().gameObject;
+		player = FindObjectOfType<MouseLookMover>().gameObject;
 	}
 	private void FixedUpdate()
 	{

@@ -1,0 +1,35 @@
+// Drives the player's host the way the player does, one input line at a time, with the scripts'
+// static state set back to its start before each test. The engine state is static, so the tests
+// run one at a time.
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using UnityEngine;
+
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
+public abstract class Play
+{
+    protected Host host;
+
+    protected Play()
+    {
+        Console.SetError(TextWriter.Null);
+        foreach (var t in new[] { typeof(Timer), typeof(NewBehaviourScript), typeof(Touching) })
+            foreach (var f in t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
+                f.SetValue(null, null);
+        TANK.money = 1000;
+    }
+
+    protected void Start(string scene) => host = new Host(scene);
+
+    protected void Run(params string[] lines)
+    {
+        foreach (var line in lines) host.Run(line);
+    }
+
+    protected static GameObject Find(string name) => GameObject.Find(name);
+    protected static T Get<T>(string name) => Find(name).GetComponent<T>();
+    protected static string Line(string name) => Host.Screen().FirstOrDefault(l => l.StartsWith(name + " ("));
+}
