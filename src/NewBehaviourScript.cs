@@ -703,13 +703,13 @@ public class NewBehaviourScript : MonoBehaviour
                     Panel.SetActive(false);
                 }
 
-            }
             if (Input.GetKeyDown(KeyCode.P))
             {
                 isCome2 = true;
                 ACCEPT.Invoke();
                 Text21.gameObject.SetActive(false);
                 Panel.SetActive(false);
+            }
             }
 
             if (gun == "Хочу авп" && isCome3 == false)
@@ -800,7 +800,6 @@ public class NewBehaviourScript : MonoBehaviour
                         Panel.SetActive(false);
                 }
 
-            }
 
             if (Input.GetKeyDown(KeyCode.P))
             {
@@ -808,6 +807,7 @@ public class NewBehaviourScript : MonoBehaviour
                 ACCEPT.Invoke();
                 Text21.gameObject.SetActive(false);
                 Panel.SetActive(false);
+            }
             }
 
 
@@ -895,7 +895,6 @@ public class NewBehaviourScript : MonoBehaviour
                     Panel.SetActive(false);
                 }
 
-            }
 
             if (Input.GetKeyDown(KeyCode.P))
             {
@@ -903,6 +902,7 @@ public class NewBehaviourScript : MonoBehaviour
                 ACCEPT.Invoke();
                 Text21.gameObject.SetActive(false);
                 Panel.SetActive(false);
+            }
             }
 
             if (gun3 == "Хочу авп" && isCome33 == false)
@@ -991,7 +991,6 @@ public class NewBehaviourScript : MonoBehaviour
                     Panel.SetActive(false);
                 }
 
-            }
 
             if (Input.GetKeyDown(KeyCode.P))
             {
@@ -999,6 +998,7 @@ public class NewBehaviourScript : MonoBehaviour
                 ACCEPT.Invoke();
                 Text21.gameObject.SetActive(false);
                 Panel.SetActive(false);
+            }
             }
 
             if (gun4 == "Хочу авп" && isCome66 == false)
@@ -1085,7 +1085,6 @@ public class NewBehaviourScript : MonoBehaviour
                     Panel.SetActive(false);
                 }
 
-            }
 
             if (Input.GetKeyDown(KeyCode.P))
             {
@@ -1093,6 +1092,7 @@ public class NewBehaviourScript : MonoBehaviour
                 ACCEPT.Invoke();
                 Text21.gameObject.SetActive(false);
                 Panel.SetActive(false);
+            }
             }
 
             if (gun5== "Хочу авп" && isCome99 == false)
@@ -1182,7 +1182,6 @@ public class NewBehaviourScript : MonoBehaviour
                     Panel.SetActive(false);
                 }
 
-            }
 
             if (Input.GetKeyDown(KeyCode.P))
             {
@@ -1190,6 +1189,7 @@ public class NewBehaviourScript : MonoBehaviour
                 ACCEPT.Invoke();
                 Text21.gameObject.SetActive(false);
                 Panel.SetActive(false);
+            }
             }
 
             if (gun6 == "Хочу авп" && isCome777 == false)
@@ -1280,7 +1280,6 @@ public class NewBehaviourScript : MonoBehaviour
                     Panel.SetActive(false);
                 }
 
-            }
 
             if (Input.GetKeyDown(KeyCode.P))
             {
@@ -1288,6 +1287,7 @@ public class NewBehaviourScript : MonoBehaviour
                 ACCEPT.Invoke();
                 Text21.gameObject.SetActive(false);
                 Panel.SetActive(false);
+            }
             }
 
                 
@@ -1376,7 +1376,6 @@ public class NewBehaviourScript : MonoBehaviour
                     Panel.SetActive(false);
                 }
 
-            }
 
             if (Input.GetKeyDown(KeyCode.P))
             {
@@ -1384,6 +1383,7 @@ public class NewBehaviourScript : MonoBehaviour
                 ACCEPT.Invoke();
                 Text21.gameObject.SetActive(false);
                 Panel.SetActive(false);
+            }
             }
 
             if (gun8 == "Хочу авп" && isCome77777 == false)
@@ -1471,7 +1471,6 @@ public class NewBehaviourScript : MonoBehaviour
                     Touching.Kasanie = null;
                 }
 
-            }
 
             if (Input.GetKeyDown(KeyCode.P))
             {
@@ -1479,6 +1478,7 @@ public class NewBehaviourScript : MonoBehaviour
                 ACCEPT.Invoke();
                 Text21.gameObject.SetActive(false);
                 Panel.SetActive(false);
+            }
             }
 
             if (gun9 == "Хочу авп" && isCome777777 == false)
@@ -1567,7 +1567,6 @@ public class NewBehaviourScript : MonoBehaviour
                     Touching.Kasanie = null;
                 }
 
-            }
 
             if (Input.GetKeyDown(KeyCode.P))
             {
@@ -1575,6 +1574,7 @@ public class NewBehaviourScript : MonoBehaviour
                 ACCEPT.Invoke();
                 Text21.gameObject.SetActive(false);
                 Panel.SetActive(false);
+            }
             }
 
             if (gun10 == "Хочу авп" && isCome7777777 == false)
