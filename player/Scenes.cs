@@ -1,6 +1,7 @@
 // The scenes, built in code as a level designer lays them out in the editor: objects, their
 // components, and every field that a script reads wired.
 using System;
+using System.Linq;
 using System.Reflection;
 using TMPro;
 using UnityEngine;
@@ -14,6 +15,7 @@ public static class Scenes
     {
         SceneManager.Register(0, "menu", Menu);
         SceneManager.Register(1, "project", Shop);
+        SceneManager.Register(2, "SampleScene", Sample);
     }
 
     static void Menu()
@@ -106,11 +108,53 @@ public static class Scenes
 
         var pause = Obj("Pause");
         var menu = pause.AddComponent<vMenu>();
-        menu.Panel = Hidden(Obj("PausePanel"));
-        Button("Further", menu.Further, menu.Panel);
-        Button("Menu", menu.StartGame, menu.Panel);
+        menu.Panel = PausePanel(menu.Further, menu.StartGame);
         Button("Restart", pause.AddComponent<LevelRestarter>().Restart, menu.Panel);
         Obj("Opener").AddComponent<PanelOpener>().Panel = Hidden(Obj("OpenerPanel"));
+    }
+
+    // The sample level: the player faces a table with a gun, two coins beside it; an enemy patrols
+    // to the right (+x) and a bot to the left, each catching the player that comes near.
+    static void Sample()
+    {
+        Box("Ground", V(0, -0.5f, 0), V(100, 1, 100), "Ground");
+        var player = Box("Player", V(0, 1, 0), V(1, 2, 1), body: true);
+        player.AddComponent<MouseLookMover>().head = Obj("Head", V(0, 1.6f, 0), player);
+        Box("Coin1", V(-1.5f, 1.6f, 3), V(0.4f, 0.4f, 0.4f), "coin");
+        Box("Coin2", V(1.5f, 1.6f, 3), V(0.4f, 0.4f, 0.4f), "coin");
+        Box("Table", V(0, 0.7f, 4), V(1, 1.4f, 1));
+        Box("gun", V(0, 1.6f, 4), V(0.4f, 0.4f, 0.4f), "gun", body: true);
+
+        GameObject[] Points(string name, float x) => new[]
+        {
+            Obj(name + "Point1", V(x, 1, -5)), Obj(name + "Point2", V(x, 1, 10)), Obj(name + "Point3", V(x * 1.5f, 1, 2)),
+        };
+        var enemy = Obj("Enemy", V(20, 1, 0));
+        enemy.AddComponent<NavMeshAgent>();
+        var chaser = enemy.AddComponent<EnemyChaser>();
+        (chaser.points, chaser.rass, chaser.rass2) = (Points("Enemy", 20), 2, 8);
+        var bot = Obj("Bot", V(-20, 1, 0));
+        bot.AddComponent<NavMeshAgent>();
+        var patrol = bot.AddComponent<PatrolBot>();
+        (patrol.points, patrol.rass, patrol.rass2) = (Points("Bot", -20), 2, 8);
+
+        var inventory = Obj("Inventory", V(0, 1, 1)).AddComponent<inventory1>();
+        (inventory.glock, inventory.ak47, inventory.awp) = Sprites();
+        var guns = new[] { "glock", "ak47", "awp" }.Select(n => PlayerLoop.Prefab(Box(n, default, V(0.4f, 0.4f, 0.4f), "gun", body: true)).transform).ToList();
+        (inventory.glockObj, inventory.ak47Obj, inventory.awpObj) = (guns[0], guns[1], guns[2]);
+        (inventory.inventoryPanel, inventory.bufferSprite) = Slots(inventory.items, inventory.DragItem, inventory.itemDetect);
+
+        Serialized(Label("TimerText").gameObject.AddComponent<MonoBehaviour1>(), "delta", 1);
+        var menu = Obj("Pause").AddComponent<vmenudsa>();
+        menu.Panel = PausePanel(menu.Further, menu.StartGame);
+    }
+
+    static GameObject PausePanel(Action further, Action menu)
+    {
+        var panel = Hidden(Obj("PausePanel"));
+        Button("Further", further, panel);
+        Button("Menu", menu, panel);
+        return panel;
     }
 
     static (Sprite, Sprite, Sprite) Sprites() =>
@@ -162,12 +206,8 @@ public static class Scenes
         return o;
     }
 
-    static GameObject Button(string name, Action click, GameObject parent = null)
-    {
-        var o = Obj(name, default, parent);
-        o.AddComponent<Wiring>().click = click;
-        return o;
-    }
+    static void Button(string name, Action click, GameObject parent = null) =>
+        Obj(name, default, parent).AddComponent<Wiring>().click = click;
 
     // Sets a private [SerializeField] field, as Unity's serializer does.
     static void Serialized(object target, string field, object value) =>

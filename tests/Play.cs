@@ -31,5 +31,19 @@ public abstract class Play
 
     protected static GameObject Find(string name) => GameObject.Find(name);
     protected static T Get<T>(string name) => Find(name).GetComponent<T>();
+    protected static string Sprite(string slot) =>
+        PlayerLoop.Objects.First(o => o.name == slot).GetComponent<UnityEngine.UI.Image>().sprite?.name;
+
+    // Escape shows the pause panel, Further hides it, Menu loads the menu.
+    protected void PauseFurtherAndMenu()
+    {
+        Run("press Escape");
+        Xunit.Assert.NotNull(Find("PausePanel"));
+        Run("click Further");
+        Xunit.Assert.Null(Find("PausePanel"));
+        Run("press Escape", "click Menu");
+        Xunit.Assert.Contains("scene: menu", Host.Screen());
+    }
+
     protected static string Line(string name) => Host.Screen().FirstOrDefault(l => l.StartsWith(name + " ("));
 }
