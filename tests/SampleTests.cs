@@ -19,7 +19,7 @@ public class SampleTests : Play
         Assert.Null(Find("Coin1"));
         Assert.NotNull(Find("Coin2"));
         Run("mouse -63.43 0", "down W", "wait 1", "up W");
-        Assert.Equal(-10.2f, Find("Player").transform.position.x, 3);
+        Assert.Equal(-10.2f, At("Player").x, 3);
     }
 
     [Fact]
@@ -42,7 +42,7 @@ public class SampleTests : Play
     public void WalkingNearTheChaserGetsThePlayerCaught(string chaser, int turn)
     {
         Run($"mouse {turn} 0", "down W", "wait 1.4", "up W");
-        Assert.Equal(Find("Player").transform.position, Get<NavMeshAgent>(chaser).destination);
+        Assert.Equal(At("Player"), Get<NavMeshAgent>(chaser).destination);
         Run("wait 2");
         Assert.Null(Find("Player"));
     }
@@ -54,7 +54,7 @@ public class SampleTests : Play
     [InlineData("Bot")]
     public void ChaserPatrolsChasesAndCatches(string chaser)
     {
-        var points = Enumerable.Range(1, 3).Select(i => Find(chaser + "Point" + i).transform.position).ToList();
+        var points = Enumerable.Range(1, 3).Select(i => At(chaser + "Point" + i)).ToList();
         var seen = new List<int>();
         for (var step = 0; step < 100; step++)
         {
@@ -65,12 +65,12 @@ public class SampleTests : Play
         Assert.Equal(new[] { 0, 1, 2, 0, 1 }, seen.Take(5));
 
         var player = Find("Player").transform;
-        var at = Find(chaser).transform.position;
+        var at = At(chaser);
         player.position = at + new Vector3(0, 0, 7.9f);
         Run("wait 0.02");
         Assert.Equal(player.position, Get<NavMeshAgent>(chaser).destination);
         Assert.NotNull(Find("Player"));
-        player.position = Find(chaser).transform.position + new Vector3(0, 0, 1.9f);
+        player.position = At(chaser) + new Vector3(0, 0, 1.9f);
         Run("wait 0.02");
         Assert.Null(Find("Player"));
     }
@@ -83,7 +83,7 @@ public class SampleTests : Play
         Assert.NotNull(Find("InventoryPanel"));
         Run("drag Slot3", "over trash", "release 0", "wait 1");
         Assert.Null(Sprite("Slot3"));
-        Assert.True(Find("awp(Clone)").transform.position.z > 2);
+        Assert.True(At("awp(Clone)").z > 2);
         Run("press T");
         Assert.Null(Find("InventoryPanel"));
     }

@@ -16,7 +16,6 @@ public class ShopTests : Play
     void Buy(string kind) => Run($"mouse {Yaw(kind)} 0", "press E", $"mouse {-Yaw(kind)} 0");
     void Throw(int slot) => Run("press T", "drag Slot" + slot, "over trash", "release 1", "press T", "wait 1");
 
-    static Vector3 At(string name) => Find(name).transform.position;
     static bool Near(string a, string b) => Vector3.Distance(At(a), At(b)) < 0.5f;
     static NewBehaviourScript Orders => Get<NewBehaviourScript>("Customer");
     static Timer Clock => Get<Timer>("TimerText");
