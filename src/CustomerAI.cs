@@ -1,7 +1,7 @@
 /*
  * Drives a customer with a NavMeshAgent. It starts by heading to the first waypoint, goes to the
  * kassa transform when TargetMatched or Timer.KASSA is raised, and returns to its current waypoint
- * when ACCEPT is raised.
+ * when ACCEPT is raised. It unsubscribes from all three events on destroy.
  */
 using UnityEngine;
 using UnityEngine.AI;
@@ -26,7 +26,7 @@ public class CustomerAI : MonoBehaviour
     public GameObject[] Personi;
     private int pers;
  /// <summary>
- /// Both static events must exist before this runs; nothing in this class unsubscribes.
+ /// Both static events must exist before this runs; OnDestroy unsubscribes.
  /// </summary>
  private void Start()
   {
@@ -40,6 +40,12 @@ public class CustomerAI : MonoBehaviour
 agent.destination = points[currentPoint].transform.position;
 
      Timer.KASSA += MoveTo;
+    }
+    void OnDestroy()
+    {
+        NewBehaviourScript.TargetMatched -= MoveTo;
+        NewBehaviourScript.ACCEPT -= Move;
+        Timer.KASSA -= MoveTo;
     }
     // Update is called once per frame
     void Update()

@@ -1,7 +1,7 @@
 /*
  * Walks an enemy around waypoint objects with a NavMeshAgent on every physics step. When the
  * MouseLookMover player comes within rass2 units, the enemy chases the player instead, and within
- * rass units it destroys the player object.
+ * rass units it destroys the player object and patrols on.
  */
 using UnityEngine;
 using UnityEngine.AI;
@@ -38,6 +38,7 @@ public class EnemyChaser : MonoBehaviour
           }
            target = points[currentPoint];
         }
+        if(player == null) return;
 
         float distance = Vector3.Distance(transform.position, player.transform.position);
         // The chase overrides the waypoint destination set above. For example, with rass 2 and

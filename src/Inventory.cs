@@ -34,8 +34,8 @@ public class Inventory : MonoBehaviour
      }
 
     
-      // currentItem must already be set by itemDetect before the right button is released.
-      if(Input.GetMouseButtonUp(1)){
+      // A right-button release acts only once itemDetect has recorded a slot.
+      if(Input.GetMouseButtonUp(1) && currentItem != null){
         if(currentItem.name == "trash"){
          DropDetect();
          // dropObj stays null when the carried sprite matches none of the three gun sprites, so
@@ -65,7 +65,7 @@ public class Inventory : MonoBehaviour
             currentItem.GetComponent<Image>().sprite = bufferSprite.GetComponent<Image>().sprite;
             bufferSprite.GetComponent<Image>().sprite = null;
             bufferSprite.SetActive(false);
-        }else{
+        }else if(bufferSprite.GetComponent<Image>().sprite != null){
             Sprite bufferObject = currentItem.GetComponent<Image>().sprite;
             currentItem.GetComponent<Image>().sprite = bufferSprite.GetComponent<Image>().sprite;
             bufferSprite.GetComponent<Image>().sprite = bufferObject;

@@ -224,7 +224,7 @@ public class NewBehaviourScript : MonoBehaviour
         if (Timer.Prov2 == true && !ProverkaNuznoyPokupki2)
         {
             //Получаем случайный индекс из диапазона доступных индексов
-            int randomIndex = UnityEngine.Random.Range(0, gunPhrases.Length);
+            int randomIndex = UnityEngine.Random.Range(0, gunPhrases2.Length);
 
             //Присваиваем переменной случайную фразу из массива по выбранному индексу
             gun2 = gunPhrases2[randomIndex];
@@ -272,7 +272,7 @@ public class NewBehaviourScript : MonoBehaviour
         if (Timer.Prov3 == true && !ProverkaNuznoyPokupki3)
         {
             //Получаем случайный индекс из диапазона доступных индексов
-            int randomIndex = UnityEngine.Random.Range(0, gunPhrases.Length);
+            int randomIndex = UnityEngine.Random.Range(0, gunPhrases3.Length);
 
             //Присваиваем переменной случайную фразу из массива по выбранному индексу
             gun3 = gunPhrases3[randomIndex];
@@ -320,7 +320,7 @@ public class NewBehaviourScript : MonoBehaviour
         if (Timer.Prov4 == true && !ProverkaNuznoyPokupki4)
         {
             //Получаем случайный индекс из диапазона доступных индексов
-            int randomIndex = UnityEngine.Random.Range(0, gunPhrases.Length);
+            int randomIndex = UnityEngine.Random.Range(0, gunPhrases4.Length);
 
             //Присваиваем переменной случайную фразу из массива по выбранному индексу
             gun4 = gunPhrases4[randomIndex];
@@ -368,7 +368,7 @@ public class NewBehaviourScript : MonoBehaviour
         if (Timer.Prov5 == true && !ProverkaNuznoyPokupki5)
         {
             //Получаем случайный индекс из диапазона доступных индексов
-            int randomIndex = UnityEngine.Random.Range(0, gunPhrases.Length);
+            int randomIndex = UnityEngine.Random.Range(0, gunPhrases5.Length);
 
             //Присваиваем переменной случайную фразу из массива по выбранному индексу
             gun5 = gunPhrases5[randomIndex];
@@ -415,10 +415,10 @@ public class NewBehaviourScript : MonoBehaviour
         if (Timer.Prov6 == true && !ProverkaNuznoyPokupki6)
         {
             //Получаем случайный индекс из диапазона доступных индексов
-            int randomIndex = UnityEngine.Random.Range(0, gunPhrases.Length);
+            int randomIndex = UnityEngine.Random.Range(0, gunPhrases6.Length);
 
             //Присваиваем переменной случайную фразу из массива по выбранному индексу
-            gun6 = gunPhrases5[randomIndex];
+            gun6 = gunPhrases6[randomIndex];
 
             //Выводим выбранную фразу в консоль (это для примера, можешь использовать её, как захочешь)
             Debug.Log(gun6);
@@ -463,7 +463,7 @@ public class NewBehaviourScript : MonoBehaviour
         if (Timer.Prov7 == true && !ProverkaNuznoyPokupki7)
         {
             //Получаем случайный индекс из диапазона доступных индексов
-            int randomIndex = UnityEngine.Random.Range(0, gunPhrases.Length);
+            int randomIndex = UnityEngine.Random.Range(0, gunPhrases7.Length);
 
             //Присваиваем переменной случайную фразу из массива по выбранному индексу
             gun7 = gunPhrases7[randomIndex];
@@ -513,10 +513,10 @@ public class NewBehaviourScript : MonoBehaviour
         if (Timer.Prov8 == true && !ProverkaNuznoyPokupki8)
         {
             //Получаем случайный индекс из диапазона доступных индексов
-            int randomIndex = UnityEngine.Random.Range(0, gunPhrases.Length);
+            int randomIndex = UnityEngine.Random.Range(0, gunPhrases8.Length);
 
             //Присваиваем переменной случайную фразу из массива по выбранному индексу
-            gun8 = gunPhrases7[randomIndex];
+            gun8 = gunPhrases8[randomIndex];
 
             //Выводим выбранную фразу в консоль (это для примера, можешь использовать её, как захочешь)
             Debug.Log(gun8);
@@ -560,10 +560,10 @@ public class NewBehaviourScript : MonoBehaviour
         if (Timer.Prov9 == true && !ProverkaNuznoyPokupki9)
         {
             //Получаем случайный индекс из диапазона доступных индексов
-            int randomIndex = UnityEngine.Random.Range(0, gunPhrases.Length);
+            int randomIndex = UnityEngine.Random.Range(0, gunPhrases9.Length);
 
             //Присваиваем переменной случайную фразу из массива по выбранному индексу
-            gun9 = gunPhrases3[randomIndex];
+            gun9 = gunPhrases9[randomIndex];
 
             //Выводим выбранную фразу в консоль (это для примера, можешь использовать её, как захочешь)
             Debug.Log(gun9);
@@ -606,7 +606,7 @@ public class NewBehaviourScript : MonoBehaviour
         if (Timer.Prov10 == true && !ProverkaNuznoyPokupki10)
         {
             //Получаем случайный индекс из диапазона доступных индексов
-            int randomIndex = UnityEngine.Random.Range(0, gunPhrases.Length);
+            int randomIndex = UnityEngine.Random.Range(0, gunPhrases10.Length);
 
             //Присваиваем переменной случайную фразу из массива по выбранному индексу
             gun10 = gunPhrases10[randomIndex];

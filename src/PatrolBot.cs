@@ -28,6 +28,10 @@ public class PatrolBot : MonoBehaviour
 			}
 			target = points[currentPoint];
 		}
+		if (player == null)
+		{
+			return;
+		}
 		float num = Vector3.Distance(transform.position, player.transform.position);
 		if (rass2 > num)
 		{

@@ -92,11 +92,10 @@ public static bool Prov;
 
    void Update()
     {
-        // While the clock reads 30 minutes and money is under 1000, Panel's active state is
-        // flipped on every Update call.
+        // While the clock reads 30 minutes and money is under 1000, Panel is shown.
         if(min == 30 && TANK.money <1000)
         {
-            Panel.active =! Panel.active;
+            Panel.SetActive(true);
         }
        
         // The clock stays at second 3 for a whole second, across many frames, so objectThrown
@@ -225,14 +224,17 @@ objectThrown = true;
         {
             Sell11 = true;
         }
-   // These checks run every frame after Sell11, so the panel follows money changes after 10:00.
+   // These checks run every frame after Sell11, so the panel follows money changes after 10:00,
+   // one panel shown and the other hidden.
    if(Sell11 && TANK.money <2000)
    {
      panel.SetActive(true);
+     panel2.SetActive(false);
    }
     if(Sell11 && TANK.money >=2000)
    {
      panel2.SetActive(true);
+     panel.SetActive(false);
    }
     }
 }

@@ -33,7 +33,7 @@ public class inventory1 : MonoBehaviour
 		{
 			inventoryPanel.active = !inventoryPanel.active;
 		}
-		if (Input.GetMouseButtonUp(0))
+		if (Input.GetMouseButtonUp(0) && currentItem != null)
 		{
 			if (currentItem.name == "trash")
 			{
@@ -52,7 +52,7 @@ public class inventory1 : MonoBehaviour
 				bufferSprite.GetComponent<Image>().sprite = null;
 				bufferSprite.SetActive(value: false);
 			}
-			else
+			else if (bufferSprite.GetComponent<Image>().sprite != null)
 			{
 				Sprite sprite = currentItem.GetComponent<Image>().sprite;
 				currentItem.GetComponent<Image>().sprite = bufferSprite.GetComponent<Image>().sprite;

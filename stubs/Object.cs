@@ -139,6 +139,11 @@ namespace UnityEngine
         }
     }
 
+    public class MissingReferenceException : Exception
+    {
+        public MissingReferenceException(string message) : base(message) { }
+    }
+
     public class WaitForSeconds
     {
         internal readonly float seconds;
@@ -152,9 +157,11 @@ namespace UnityEngine
         public Vector3 localPosition;
         public Quaternion localRotation = Quaternion.identity;
 
+        // Reading a destroyed object's position throws, as in Unity.
         public Vector3 position
         {
-            get => parent == null ? localPosition : parent.position + parent.rotation * localPosition;
+            get => destroyed ? throw new MissingReferenceException("The object of type 'Transform' has been destroyed but you are still trying to access it.")
+                : parent == null ? localPosition : parent.position + parent.rotation * localPosition;
             set => localPosition = parent == null ? value : Quaternion.Inverse(parent.rotation) * (value - parent.position);
         }
 

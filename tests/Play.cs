@@ -12,10 +12,11 @@ using UnityEngine;
 public abstract class Play
 {
     protected Host host;
+    readonly StringWriter log = new StringWriter();
 
     protected Play()
     {
-        Console.SetError(TextWriter.Null);
+        Console.SetError(log);
         foreach (var t in new[] { typeof(Timer), typeof(NewBehaviourScript), typeof(Touching) })
             foreach (var f in t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
                 f.SetValue(null, null);
@@ -28,6 +29,9 @@ public abstract class Play
     {
         foreach (var line in lines) host.Run(line);
     }
+
+    // No script threw, as the engine logs it.
+    protected void NoErrors() => Xunit.Assert.DoesNotContain("Exception", log.ToString());
 
     protected static GameObject Find(string name) => GameObject.Find(name);
     protected static Vector3 At(string name) => Find(name).transform.position;

@@ -91,7 +91,10 @@ public class SampleTests : Play
     [Fact]
     public void LeftButtonPlacesAndSwaps()
     {
-        Run("press T", "drag Slot1", "over Slot4", "release 0");
+        Run("press T", "release 0", "over Slot1", "release 0");
+        Assert.Equal("glock", Sprite("Slot1"));
+        NoErrors();
+        Run("drag Slot1", "over Slot4", "release 0");
         Assert.Equal("glock", Sprite("Slot4"));
         Run("drag Slot2", "over Slot3", "release 0");
         Assert.Equal("ak47", Sprite("Slot3"));

@@ -24,14 +24,16 @@ public class ShopTests : Play
     // The gun that the customer asks for ("Люди говорят: Хочу глок"), as its tag.
     static string Wanted() => Kinds[new List<string> { "глок", "калаш", "авп" }.FindIndex(Text("OrderText").EndsWith)];
 
-    // Orders a gun in round one (or two) and calls the customer to the counter, as a gun of that
+    // Orders a gun in the given round and calls the customer to the counter, as a gun of that
     // kind thrown on the kassa does at the sell time.
     void Call(string phrase, string kind, int round = 1)
     {
-        Orders.gunPhrases = Orders.gunPhrases2 = new[] { phrase };
+        foreach (var f in typeof(NewBehaviourScript).GetFields().Where(f => f.Name.StartsWith("gunPhrases")))
+            f.SetValue(Orders, new[] { phrase });
         Touching.Kasanie = kind;
-        if (round == 1) Timer.Prov = Timer.Sell = true;
-        else Timer.Prov2 = Timer.Sell2 = true;
+        var n = round == 1 ? "" : round.ToString();
+        typeof(Timer).GetField("Prov" + n).SetValue(null, true);
+        typeof(Timer).GetField("Sell" + n).SetValue(null, true);
         Run("wait 6");
     }
 
@@ -107,8 +109,10 @@ public class ShopTests : Play
     [Fact]
     public void InventoryPanelLiftsAndPlacesASprite()
     {
-        Run("press E", "press T");
+        Run("press E", "press T", "release 1", "over Slot1", "release 1");
         Assert.NotNull(Find("InventoryPanel"));
+        Assert.Equal("ak47", Sprite("Slot1"));
+        NoErrors();
         Run("drag Slot1");
         Assert.Null(Sprite("Slot1"));
         Assert.Equal("ak47", Sprite("Carried"));
@@ -196,16 +200,16 @@ public class ShopTests : Play
         TANK.money = 2000;
         Run("wait 0.02");
         Assert.NotNull(Find("WinPanel"));
+        Assert.Null(Find("LosePanel"));
 
-        (Clock.min, Clock.sec, TANK.money) = (29, 59, 999);
+        (Clock.min, Clock.sec) = (29, 59);
         Run("wait 1");
-        var shown = Find("BrokePanel") != null;
+        Assert.Null(Find("BrokePanel"));
+        TANK.money = 999;
         Run("wait 0.02");
-        Assert.NotEqual(shown, Find("BrokePanel") != null);
-        TANK.money = 1000;
-        shown = Find("BrokePanel") != null;
+        Assert.NotNull(Find("BrokePanel"));
         Run("wait 0.02");
-        Assert.Equal(shown, Find("BrokePanel") != null);
+        Assert.NotNull(Find("BrokePanel"));
     }
 
     [Fact]
@@ -246,16 +250,20 @@ public class ShopTests : Play
     }
 
     [Fact]
-    public void RefusingAGlockOrderLeavesALaterKalashOrderForSale()
+    public void RefusingAGlockOrderLeavesEachLaterKalashOrderForSale()
     {
         Call("Хочу глок", "glock");
         Run("press P");
         Assert.Null(Find("SalePanel"));
         Assert.Equal(1000, TANK.money);
-        Call("Хочу калаш", "kalash", 2);
-        Assert.StartsWith("куплю калаш", Text("SaleText"));
-        Run("press Q");
-        Assert.True(TANK.money > 1000);
+        for (var round = 2; round <= 10; round++)
+        {
+            var money = TANK.money;
+            Call("Хочу калаш", "kalash", round);
+            Assert.StartsWith("куплю калаш", Find("SaleText")?.GetComponent<TMP_Text>().text ?? "round " + round);
+            Run("press Q");
+            Assert.True(TANK.money > money);
+        }
         Assert.True(Near("kalash", "Sold"));
     }
 
@@ -268,6 +276,12 @@ public class ShopTests : Play
         Assert.True(Near("Customer", "Kassa"));
         Run("press P", "wait 4");
         Assert.True(Near("Customer", "CustomerPoint"));
+
+        // After a restart only the new customer answers the events.
+        Run("press Escape", "click Restart");
+        Call("Хочу авп", "awp", 2);
+        Assert.True(Near("Customer", "Kassa"));
+        NoErrors();
     }
 
     [Fact]
