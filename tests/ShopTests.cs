@@ -260,7 +260,7 @@ public class ShopTests : Play
         {
             var money = TANK.money;
             Call("Хочу калаш", "kalash", round);
-            Assert.StartsWith("куплю калаш", Find("SaleText")?.GetComponent<TMP_Text>().text ?? "round " + round);
+            Assert.StartsWith("куплю калаш", Text("SaleText"));
             Run("press Q");
             Assert.True(TANK.money > money);
         }
