@@ -84,10 +84,7 @@ namespace UnityEngine
             PlayerLoop.objects.FirstOrDefault(o => o.name == name && o.activeInHierarchy);
 
         // Calls the named method on every script of the object, as Unity's SendMessage does.
-        public void SendMessage(string methodName)
-        {
-            foreach (var c in components.ToList()) PlayerLoop.Send(c, methodName);
-        }
+        public void SendMessage(string methodName) => PlayerLoop.SendAll(this, methodName);
 
         internal GameObject Clone(Transform parent, Dictionary<Object, Object> map)
         {
