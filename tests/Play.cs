@@ -36,6 +36,7 @@ public abstract class Play
     protected static GameObject Find(string name) => GameObject.Find(name);
     protected static Vector3 At(string name) => Find(name).transform.position;
     protected static T Get<T>(string name) => Find(name).GetComponent<T>();
+    protected static string Text(string name) => Get<TMPro.TMP_Text>(name).text;
     protected static string Sprite(string slot) =>
         PlayerLoop.Objects.First(o => o.name == slot).GetComponent<UnityEngine.UI.Image>().sprite?.name;
 

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using TMPro;
 using UnityEngine;
 using UnityEngine.AI;
 using UnityEngine.UI;
@@ -105,7 +104,7 @@ public class SampleTests : Play
     public void ClockShowsMinutesAndSeconds()
     {
         Run("wait 2");
-        Assert.Equal("00 : 03", Get<TMP_Text>("TimerText").text);
+        Assert.Equal("00 : 03", Text("TimerText"));
     }
 
     [Fact]

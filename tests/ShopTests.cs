@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using TMPro;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -19,7 +18,6 @@ public class ShopTests : Play
     static bool Near(string a, string b) => Vector3.Distance(At(a), At(b)) < 0.5f;
     static NewBehaviourScript Orders => Get<NewBehaviourScript>("Customer");
     static Timer Clock => Get<Timer>("TimerText");
-    static string Text(string name) => Get<TMP_Text>(name).text;
 
     // The gun that the customer asks for ("Люди говорят: Хочу глок"), as its tag.
     static string Wanted() => Kinds[new List<string> { "глок", "калаш", "авп" }.FindIndex(Text("OrderText").EndsWith)];
