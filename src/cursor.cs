@@ -5,7 +5,7 @@ public class cursor : MonoBehaviour
 	private bool isLocked;
 	private void Start()
 	{
-		SetCursorLock(isLocked: true);
+		SetCursorLock(true);
 	}
 	private void SetCursorLock(bool isLocked)
 	{

@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using System.Diagnostics;
 
 public class inventory1 : MonoBehaviour
 {
@@ -42,7 +41,7 @@ public class inventory1 : MonoBehaviour
 				{
 					Instantiate(dropObj, transform.position, Quaternion.identity).GetComponent<Rigidbody>().AddForce(transform.forward * 500f);
 					bufferSprite.GetComponent<Image>().sprite = null;
-					bufferSprite.SetActive(value: false);
+					bufferSprite.SetActive(false);
 					dropObj = null;
 				}
 			}
@@ -50,7 +49,7 @@ public class inventory1 : MonoBehaviour
 			{
 				currentItem.GetComponent<Image>().sprite = bufferSprite.GetComponent<Image>().sprite;
 				bufferSprite.GetComponent<Image>().sprite = null;
-				bufferSprite.SetActive(value: false);
+				bufferSprite.SetActive(false);
 			}
 			else if (bufferSprite.GetComponent<Image>().sprite != null)
 			{
@@ -64,31 +63,30 @@ public class inventory1 : MonoBehaviour
 	}
 	public void AddNewItem(Sprite itemImage)
 	{
-		GameObject[] array = items;
-		foreach (GameObject gameObject in array)
+		foreach (GameObject item in items)
 		{
-			if (gameObject.GetComponent<Image>().sprite == null)
+			if (item.GetComponent<Image>().sprite == null)
 			{
-				gameObject.GetComponent<Image>().sprite = itemImage;
+				item.GetComponent<Image>().sprite = itemImage;
 				break;
 			}
 		}
 	}
 	public void DragItem(GameObject dragSlot)
 	{
-		UnityEngine.Debug.Log(dragSlot.name);
+		Debug.Log(dragSlot.name);
 		if (dragSlot.GetComponent<Image>().sprite != null && bufferSprite.GetComponent<Image>().sprite == null)
 		{
-			UnityEngine.Debug.Log("YEAPs");
+			Debug.Log("YEAPs");
 			bufferSprite.GetComponent<Image>().sprite = dragSlot.GetComponent<Image>().sprite;
-			bufferSprite.SetActive(value: true);
+			bufferSprite.SetActive(true);
 			dragSlot.GetComponent<Image>().sprite = null;
 		}
 	}
 	public void itemDetect(GameObject thisItem)
 	{
 		currentItem = thisItem;
-		UnityEngine.Debug.Log(thisItem.name);
+		Debug.Log(thisItem.name);
 	}
 	public void DropDetect()
 	{
