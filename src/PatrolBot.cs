@@ -32,11 +32,11 @@ public class PatrolBot : MonoBehaviour
 		{
 			return;
 		}
-		float num = Vector3.Distance(transform.position, player.transform.position);
-		if (rass2 > num)
+		float distance = Vector3.Distance(transform.position, player.transform.position);
+		if (rass2 > distance)
 		{
 			agent.destination = player.transform.position;
-			if (rass > num)
+			if (rass > distance)
 			{
 				Destroy(player.gameObject);
 			}
