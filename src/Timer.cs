@@ -108,20 +108,20 @@ public static bool Prov;
  
  if(random == 1)
  {
-     Transform newObject2 = Instantiate(AkSpawnPoint, Empty.position, Quaternion.identity);
+     Instantiate(AkSpawnPoint, Empty.position, Quaternion.identity);
  }
  
  if(random == 2)
  {
-     Transform newObject2 = Instantiate(GlockSpawnPoint, Empty.position, Quaternion.identity);
+     Instantiate(GlockSpawnPoint, Empty.position, Quaternion.identity);
  }
   if(random == 3)
  {
-     Transform newObject2 = Instantiate(AwpSpawnPoint, Empty.position, Quaternion.identity);
+     Instantiate(AwpSpawnPoint, Empty.position, Quaternion.identity);
  }
  if(random == 4)
  {
-     Transform newObject2 = Instantiate(AwpSpawnPoint, Empty.position, Quaternion.identity);
+     Instantiate(AwpSpawnPoint, Empty.position, Quaternion.identity);
  }
 objectThrown = true;
 }
