@@ -659,9 +659,7 @@ public class NewBehaviourScript : MonoBehaviour
                 if (Input.GetKeyDown(KeyCode.Q))
                 {
 
-                    int randomIndex2 = UnityEngine.Random.Range(100, 350);
-
-                    price = randomIndex2;
+                    price = UnityEngine.Random.Range(100, 350);
 
                     OnPokypBuy?.Invoke("Хочу глок");
                     TANK.money += price;
@@ -692,8 +690,7 @@ public class NewBehaviourScript : MonoBehaviour
                 Text21.text = "куплю калаш, оплата конвертом с неизвестной суммой ";
                 if (Input.GetKeyDown(KeyCode.Q))
                 {
-                    int randomIndex2 = UnityEngine.Random.Range(100, 350);
-                    price = randomIndex2;
+                    price = UnityEngine.Random.Range(100, 350);
                     OnPokypBuy?.Invoke("Хочу калаш");
                     TANK.money += price;
                     isCome2 = true;
@@ -721,8 +718,7 @@ public class NewBehaviourScript : MonoBehaviour
                 if (Input.GetKeyDown(KeyCode.Q))
                 {
 
-                    int randomIndex2 = UnityEngine.Random.Range(100, 350);
-                    price = randomIndex2;
+                    price = UnityEngine.Random.Range(100, 350);
                     OnPokypBuy?.Invoke("Хочу авп");
                     TANK.money += price;
                     isCome3 = true;
@@ -758,9 +754,7 @@ public class NewBehaviourScript : MonoBehaviour
                 if (Input.GetKeyDown(KeyCode.Q))
                 {
 
-                    int randomIndex2 = UnityEngine.Random.Range(100, 350);
-
-                    price2 = randomIndex2;
+                    price2 = UnityEngine.Random.Range(100, 350);
 
                     OnPokypBuy?.Invoke("Хочу глок");
                     TANK.money += price2;
@@ -789,8 +783,7 @@ public class NewBehaviourScript : MonoBehaviour
                     Text21.text = "куплю калаш, оплата конвертом с неизвестной суммой ";
                     if (Input.GetKeyDown(KeyCode.Q))
                     {
-                        int randomIndex2 = UnityEngine.Random.Range(100, 350);
-                        price2 = randomIndex2;
+                        price2 = UnityEngine.Random.Range(100, 350);
                         OnPokypBuy?.Invoke("Хочу калаш");
                         TANK.money += price2;
                     isCome2k = true;
@@ -820,8 +813,7 @@ public class NewBehaviourScript : MonoBehaviour
                     if (Input.GetKeyDown(KeyCode.Q))
                     {
 
-                        int randomIndex2 = UnityEngine.Random.Range(100, 350);
-                        price2 = randomIndex2;
+                        price2 = UnityEngine.Random.Range(100, 350);
                         OnPokypBuy?.Invoke("Хочу авп");
                         TANK.money += price2;
                     isCome3a = true;
@@ -853,9 +845,7 @@ public class NewBehaviourScript : MonoBehaviour
                 if (Input.GetKeyDown(KeyCode.Q))
                 {
 
-                    int randomIndex2 = UnityEngine.Random.Range(100, 350);
-
-                    price3 = randomIndex2;
+                    price3 = UnityEngine.Random.Range(100, 350);
 
                     OnPokypBuy?.Invoke("Хочу глок");
                     TANK.money += price3;
@@ -884,8 +874,7 @@ public class NewBehaviourScript : MonoBehaviour
                 Text21.text = "куплю калаш, оплата конвертом с неизвестной суммой ";
                 if (Input.GetKeyDown(KeyCode.Q))
                 {
-                    int randomIndex2 = UnityEngine.Random.Range(100, 350);
-                    price3 = randomIndex2;
+                    price3 = UnityEngine.Random.Range(100, 350);
                     OnPokypBuy?.Invoke("Хочу калаш");
                     TANK.money += price3;
                     isCome22 = true;
@@ -914,8 +903,7 @@ public class NewBehaviourScript : MonoBehaviour
                 if (Input.GetKeyDown(KeyCode.Q))
                 {
 
-                    int randomIndex2 = UnityEngine.Random.Range(100, 350);
-                    price3 = randomIndex2;
+                    price3 = UnityEngine.Random.Range(100, 350);
                     OnPokypBuy?.Invoke("Хочу авп");
                     TANK.money += price3;
                     isCome33 = true;
@@ -949,9 +937,7 @@ public class NewBehaviourScript : MonoBehaviour
                 if (Input.GetKeyDown(KeyCode.Q))
                 {
 
-                    int randomIndex2 = UnityEngine.Random.Range(100, 350);
-
-                    price4 = randomIndex2;
+                    price4 = UnityEngine.Random.Range(100, 350);
 
                     OnPokypBuy?.Invoke("Хочу глок");
                     TANK.money += price4;
@@ -980,8 +966,7 @@ public class NewBehaviourScript : MonoBehaviour
                 Text21.text = "куплю калаш, оплата конвертом с неизвестной суммой ";
                 if (Input.GetKeyDown(KeyCode.Q))
                 {
-                    int randomIndex2 = UnityEngine.Random.Range(100, 350);
-                    price4 = randomIndex2;
+                    price4 = UnityEngine.Random.Range(100, 350);
                     OnPokypBuy?.Invoke("Хочу калаш");
                     TANK.money += price4;
                     isCome55 = true;
@@ -1010,8 +995,7 @@ public class NewBehaviourScript : MonoBehaviour
                 if (Input.GetKeyDown(KeyCode.Q))
                 {
 
-                    int randomIndex2 = UnityEngine.Random.Range(100, 350);
-                    price4 = randomIndex2;
+                    price4 = UnityEngine.Random.Range(100, 350);
                     OnPokypBuy?.Invoke("Хочу авп");
                     TANK.money += price4;
                     isCome66 = true;
@@ -1043,9 +1027,7 @@ public class NewBehaviourScript : MonoBehaviour
                 if (Input.GetKeyDown(KeyCode.Q))
                 {
 
-                    int randomIndex2 = UnityEngine.Random.Range(100, 350);
-
-                    price5 = randomIndex2;
+                    price5 = UnityEngine.Random.Range(100, 350);
 
                     OnPokypBuy?.Invoke("Хочу глок");
                     TANK.money += price5;
@@ -1074,8 +1056,7 @@ public class NewBehaviourScript : MonoBehaviour
                 Text21.text = "куплю калаш, оплата конвертом с неизвестной суммой ";
                 if (Input.GetKeyDown(KeyCode.Q))
                 {
-                    int randomIndex2 = UnityEngine.Random.Range(100, 350);
-                    price5 = randomIndex2;
+                    price5 = UnityEngine.Random.Range(100, 350);
                     OnPokypBuy?.Invoke("Хочу калаш");
                     TANK.money += price5;
                     isCome88 = true;
@@ -1104,8 +1085,7 @@ public class NewBehaviourScript : MonoBehaviour
                 if (Input.GetKeyDown(KeyCode.Q))
                 {
 
-                    int randomIndex2 = UnityEngine.Random.Range(100, 350);
-                    price5 = randomIndex2;
+                    price5 = UnityEngine.Random.Range(100, 350);
                     OnPokypBuy?.Invoke("Хочу авп");
                     TANK.money += price5;
                     isCome99 = true;
@@ -1140,9 +1120,7 @@ public class NewBehaviourScript : MonoBehaviour
                 if (Input.GetKeyDown(KeyCode.Q))
                 {
 
-                    int randomIndex2 = UnityEngine.Random.Range(100, 350);
-
-                    price6 = randomIndex2;
+                    price6 = UnityEngine.Random.Range(100, 350);
 
                     OnPokypBuy?.Invoke("Хочу глок");
                     TANK.money += price6;
@@ -1171,8 +1149,7 @@ public class NewBehaviourScript : MonoBehaviour
                 Text21.text = "куплю калаш, оплата конвертом с неизвестной суммой ";
                 if (Input.GetKeyDown(KeyCode.Q))
                 {
-                    int randomIndex2 = UnityEngine.Random.Range(100, 350);
-                    price6 = randomIndex2;
+                    price6 = UnityEngine.Random.Range(100, 350);
                     OnPokypBuy?.Invoke("Хочу калаш");
                     TANK.money += price6;
                     isCome666 = true;
@@ -1197,8 +1174,7 @@ public class NewBehaviourScript : MonoBehaviour
 
                 Panel.SetActive(true);
                 
-                int randomIndex2 = UnityEngine.Random.Range(100, 350);
-                    price6 = randomIndex2;
+                price6 = UnityEngine.Random.Range(100, 350);
                     Text21.gameObject.SetActive(true);
                     Text21.text = "куплю авп, оплата конвертом с неизвестной суммой ";
 
@@ -1238,9 +1214,7 @@ public class NewBehaviourScript : MonoBehaviour
                 if (Input.GetKeyDown(KeyCode.Q))
                 {
 
-                    int randomIndex2 = UnityEngine.Random.Range(100, 350);
-
-                    price7 = randomIndex2;
+                    price7 = UnityEngine.Random.Range(100, 350);
 
                     OnPokypBuy?.Invoke("Хочу глок");
                     TANK.money += price7;
@@ -1269,8 +1243,7 @@ public class NewBehaviourScript : MonoBehaviour
                 Text21.text = "куплю калаш, оплата конвертом с неизвестной суммой ";
                 if (Input.GetKeyDown(KeyCode.Q))
                 {
-                    int randomIndex2 = UnityEngine.Random.Range(100, 350);
-                    price7 = randomIndex2;
+                    price7 = UnityEngine.Random.Range(100, 350);
                     OnPokypBuy?.Invoke("Хочу калаш");
                     TANK.money += price7;
                     isCome7777 = true;
@@ -1300,8 +1273,7 @@ public class NewBehaviourScript : MonoBehaviour
 
                 if (Input.GetKeyDown(KeyCode.Q))
                 {
-                    int randomIndex2 = UnityEngine.Random.Range(100, 350);
-                    price7 = randomIndex2;
+                    price7 = UnityEngine.Random.Range(100, 350);
                     OnPokypBuy?.Invoke("Хочу авп");
                     TANK.money += price7;
                     isCome5555 = true;
@@ -1334,9 +1306,7 @@ public class NewBehaviourScript : MonoBehaviour
                 if (Input.GetKeyDown(KeyCode.Q))
                 {
 
-                    int randomIndex2 = UnityEngine.Random.Range(100, 350);
-
-                    price8 = randomIndex2;
+                    price8 = UnityEngine.Random.Range(100, 350);
 
                     OnPokypBuy?.Invoke("Хочу глок");
                     TANK.money += price8;
@@ -1365,8 +1335,7 @@ public class NewBehaviourScript : MonoBehaviour
                 Text21.text = "куплю калаш, оплата конвертом с неизвестной суммой ";
                 if (Input.GetKeyDown(KeyCode.Q))
                 {
-                    int randomIndex2 = UnityEngine.Random.Range(100, 350);
-                    price8 = randomIndex2;
+                    price8 = UnityEngine.Random.Range(100, 350);
                     OnPokypBuy?.Invoke("Хочу калаш");
                     TANK.money += price8;
                     isCome66666 = true;
@@ -1394,8 +1363,7 @@ public class NewBehaviourScript : MonoBehaviour
 
                 if (Input.GetKeyDown(KeyCode.Q))
                 {
-                    int randomIndex2 = UnityEngine.Random.Range(100, 350);
-                    price8 = randomIndex2;
+                    price8 = UnityEngine.Random.Range(100, 350);
                     OnPokypBuy?.Invoke("Хочу авп");
                     TANK.money += price8;
                     isCome77777 = true;
@@ -1429,9 +1397,7 @@ public class NewBehaviourScript : MonoBehaviour
                 if (Input.GetKeyDown(KeyCode.Q))
                 {
 
-                    int randomIndex2 = UnityEngine.Random.Range(100, 350);
-
-                    price9 = randomIndex2;
+                    price9 = UnityEngine.Random.Range(100, 350);
 
                     OnPokypBuy?.Invoke("Хочу глок");
                     TANK.money += price9;
@@ -1460,8 +1426,7 @@ public class NewBehaviourScript : MonoBehaviour
                 Text21.text = "куплю калаш, оплата конвертом с неизвестной суммой ";
                 if (Input.GetKeyDown(KeyCode.Q))
                 {
-                    int randomIndex2 = UnityEngine.Random.Range(100, 350);
-                    price9 = randomIndex2;
+                    price9 = UnityEngine.Random.Range(100, 350);
                     OnPokypBuy?.Invoke("Хочу калаш");
                     TANK.money += price9;
                     isCome666666 = true;
@@ -1490,8 +1455,7 @@ public class NewBehaviourScript : MonoBehaviour
                 if (Input.GetKeyDown(KeyCode.Q))
                 {
 
-                    int randomIndex2 = UnityEngine.Random.Range(100, 350);
-                    price9 = randomIndex2;
+                    price9 = UnityEngine.Random.Range(100, 350);
                     OnPokypBuy?.Invoke("Хочу авп");
                     TANK.money += price9;
                     isCome777777 = true;
@@ -1525,9 +1489,7 @@ public class NewBehaviourScript : MonoBehaviour
                 if (Input.GetKeyDown(KeyCode.Q))
                 {
 
-                    int randomIndex2 = UnityEngine.Random.Range(100, 350);
-
-                    price10 = randomIndex2;
+                    price10 = UnityEngine.Random.Range(100, 350);
 
                     OnPokypBuy?.Invoke("Хочу глок");
                     TANK.money += price10;
@@ -1556,8 +1518,7 @@ public class NewBehaviourScript : MonoBehaviour
                 Text21.text = "куплю калаш, оплата конвертом с неизвестной суммой ";
                 if (Input.GetKeyDown(KeyCode.Q))
                 {
-                    int randomIndex2 = UnityEngine.Random.Range(100, 350);
-                    price10 = randomIndex2;
+                    price10 = UnityEngine.Random.Range(100, 350);
                     OnPokypBuy?.Invoke("Хочу калаш");
                     TANK.money += price10;
                     isCome6666666 = true;
@@ -1586,8 +1547,7 @@ public class NewBehaviourScript : MonoBehaviour
                 if (Input.GetKeyDown(KeyCode.Q))
                 {
 
-                    int randomIndex2 = UnityEngine.Random.Range(100, 350);
-                    price10 = randomIndex2;
+                    price10 = UnityEngine.Random.Range(100, 350);
                     OnPokypBuy?.Invoke("Хочу авп");
                     TANK.money += price10;
                     isCome7777777 = true;
